@@ -1,0 +1,26 @@
+// Plays the engine's part: builds a car and a track section, and sends the messages Unity would.
+using UnityEngine;
+
+float forward = float.Parse(args[0]), up = float.Parse(args[1]);
+GameObject car = new GameObject();
+Rigidbody2D rig = car.AddComponent<Rigidbody2D>();
+WheelJoint2D wheel = car.AddComponent<WheelJoint2D>();
+Acceleration acceleration = car.AddComponent<Acceleration>();
+Transform section = new Transform();
+GameObject piece = new GameObject { tag = "Around" };
+piece.transform.parent = section;
+Collision2D hit = new Collision2D { gameObject = piece };
+
+car.SendMessage("Start");
+car.SendMessage("OnCollisionEnter2D", hit);
+for (int frame = 0; frame < 100; frame++)
+{
+    car.SendMessage("Update");
+}
+acceleration.Accelerate(forward, 0);
+acceleration.addUpAccelerate(up);
+car.SendMessage("OnCollisionExit2D", hit);
+acceleration.Accelerate(forward, 0);
+
+System.Console.WriteLine($"section turned {System.Math.Round(section.eulerAngles.z, 1)} degrees");
+System.Console.WriteLine($"force {rig.totalForce.x}, {rig.totalForce.y}, motor {(wheel.useMotor ? "on" : "off")}");

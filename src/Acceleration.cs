@@ -88,5 +88,6 @@ public class Acceleration : MonoBehaviour
         {
             return;
         }
+        rig.AddForce(new Vector2(0, force));
     }
 }

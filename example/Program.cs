@@ -10,6 +10,7 @@ Transform section = new Transform();
 GameObject piece = new GameObject { tag = "Around" };
 piece.transform.parent = section;
 Collision2D hit = new Collision2D { gameObject = piece };
+Collision2D next = new Collision2D { gameObject = new GameObject { tag = "Ground" } };
 
 car.SendMessage("Start");
 car.SendMessage("OnCollisionEnter2D", hit);
@@ -17,9 +18,11 @@ for (int frame = 0; frame < 100; frame++)
 {
     car.SendMessage("Update");
 }
+car.SendMessage("OnCollisionEnter2D", next);
+car.SendMessage("OnCollisionExit2D", hit);
 acceleration.Accelerate(forward, 0);
 acceleration.addUpAccelerate(up);
-car.SendMessage("OnCollisionExit2D", hit);
+car.SendMessage("OnCollisionExit2D", next);
 acceleration.Accelerate(forward, 0);
 
 System.Console.WriteLine($"section turned {System.Math.Round(section.eulerAngles.z, 1)} degrees");

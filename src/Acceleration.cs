@@ -3,6 +3,7 @@ using UnityEngine;
 public class Acceleration : MonoBehaviour
 {
     private bool isGround;
+    private int grounds;
     private Rigidbody2D rig;
     private Transform enterAround;
     private bool rotate;
@@ -42,6 +43,7 @@ public class Acceleration : MonoBehaviour
         if (col2D.gameObject.CompareTag("Ground") || col2D.gameObject.CompareTag("Around"))
         {
             isGround = true;
+            grounds++;
 
             // The parent is turned, not the touched collider.
             Transform tmp = col2D.transform.parent;
@@ -59,7 +61,7 @@ public class Acceleration : MonoBehaviour
     {
         if (col2D.gameObject.CompareTag("Ground") || col2D.gameObject.CompareTag("Around"))
         {
-            isGround = false;
+            isGround = --grounds > 0;
         }
     }
 

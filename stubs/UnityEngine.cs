@@ -13,7 +13,7 @@ namespace UnityEngine
 
     public struct Vector3
     {
-        public float x, y, z;
+        public float z;
         public static Vector3 forward => new Vector3 { z = 1 };
     }
 
@@ -68,12 +68,7 @@ namespace UnityEngine
         public Transform parent;
         public Vector3 eulerAngles;
 
-        public void Rotate(Vector3 axis, float angle)
-        {
-            eulerAngles.x += axis.x * angle;
-            eulerAngles.y += axis.y * angle;
-            eulerAngles.z += axis.z * angle;
-        }
+        public void Rotate(Vector3 axis, float angle) => eulerAngles.z += axis.z * angle;
     }
 
     public class Rigidbody2D : Component

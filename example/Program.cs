@@ -1,4 +1,3 @@
-// Plays the engine's part: builds a car and a track section, and sends the messages Unity would.
 using UnityEngine;
 
 float forward = float.Parse(args[0]), up = float.Parse(args[1]);
@@ -20,10 +19,10 @@ for (int frame = 0; frame < 100; frame++)
 }
 car.SendMessage("OnCollisionEnter2D", next);
 car.SendMessage("OnCollisionExit2D", hit);
-acceleration.Accelerate(forward, 0);
+acceleration.Accelerate(forward, section.eulerAngles.z);
 acceleration.addUpAccelerate(up);
 car.SendMessage("OnCollisionExit2D", next);
 acceleration.Accelerate(forward, 0);
 
-System.Console.WriteLine($"section turned {System.Math.Round(section.eulerAngles.z, 1)} degrees");
-System.Console.WriteLine($"force {rig.totalForce.x}, {rig.totalForce.y}, motor {(wheel.useMotor ? "on" : "off")}");
+System.Console.WriteLine($"section turned {section.eulerAngles.z:0.#} degrees");
+System.Console.WriteLine($"force {rig.totalForce.x:0.#}, {rig.totalForce.y:0.#}, motor {(wheel.useMotor ? "on" : "off")}");

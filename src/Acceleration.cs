@@ -80,7 +80,7 @@ public class Acceleration : MonoBehaviour
         {
             angle = z * Mathf.PI / 180f;
         }
-        rig.AddForce(new Vector2(force, 0));
+        rig.AddForce(new Vector2(force * Mathf.Cos(angle), force * Mathf.Sin(angle)));
         wheel.useMotor = true;
     }
 

@@ -1,6 +1,5 @@
 // Stands in for the Unity engine, which does not run here: only what Acceleration and its example use.
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -25,13 +24,15 @@ namespace UnityEngine
     public static class Mathf
     {
         public const float PI = (float)System.Math.PI;
+        public static float Cos(float f) => (float)System.Math.Cos(f);
+        public static float Sin(float f) => (float)System.Math.Sin(f);
     }
 
     public class GameObject
     {
         public string tag;
         public Transform transform = new Transform();
-        private readonly List<Component> components = new List<Component>();
+        internal readonly List<Component> components = new List<Component>();
 
         public T AddComponent<T>() where T : Component, new()
         {
@@ -39,8 +40,6 @@ namespace UnityEngine
             components.Add(component);
             return component;
         }
-
-        public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
 
         public bool CompareTag(string tag) => this.tag == tag;
 
@@ -58,7 +57,7 @@ namespace UnityEngine
     public class Component
     {
         public GameObject gameObject;
-        public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
+        public T GetComponent<T>() where T : Component => gameObject.components.Find(c => c is T) as T;
     }
 
     public class MonoBehaviour : Component { }

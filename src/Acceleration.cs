@@ -7,7 +7,7 @@ public class Acceleration : MonoBehaviour
     private Rigidbody2D rig;
     private Transform enterAround;
     private bool rotate;
-    private float angel = 45;
+    private float angleLeft = 45;
     public float t = 90;
     private WheelJoint2D wheel;
 
@@ -28,12 +28,12 @@ public class Acceleration : MonoBehaviour
             // Turns 35 degrees per second, so 45 degrees takes about 1.3 s. The check follows the
             // subtraction, so the last frame can overshoot slightly.
             enterAround.Rotate(Vector3.forward, Time.deltaTime * 35f);
-            angel -= Time.deltaTime * 35f;
-            if (angel < 0)
+            angleLeft -= Time.deltaTime * 35f;
+            if (angleLeft < 0)
             {
                 rotate = false;
                 // Reset so the next section gets a full 45 degrees.
-                angel = 45f;
+                angleLeft = 45f;
             }
         }
     }

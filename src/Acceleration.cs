@@ -46,13 +46,13 @@ public class Acceleration : MonoBehaviour
             grounds++;
 
             // The parent is turned, not the touched collider.
-            Transform tmp = col2D.transform.parent;
+            Transform parent = col2D.transform.parent;
             // Touching the same section again does not restart the turn; only a different section
             // does.
-            if (col2D.gameObject.CompareTag("Around") && enterAround != tmp)
+            if (col2D.gameObject.CompareTag("Around") && enterAround != parent)
             {
                 rotate = true;
-                enterAround = tmp;
+                enterAround = parent;
             }
         }
     }
